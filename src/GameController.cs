@@ -232,7 +232,7 @@ public class GameController : MonoBehaviour
         // Another frame passes before the tagged decorations are destroyed, so the saved image
         // still includes them.
         yield return new WaitForEndOfFrame();
-        GameObject[] moltos = GameObject.FindGameObjectsWithTag("syvero");
+        GameObject[] moltos = GameObject.FindGameObjectsWithTag("molto");
         foreach (GameObject syvero in moltos)
         {
             Destroy(syvero);
@@ -246,7 +246,7 @@ public class GameController : MonoBehaviour
     {
         // Removes every decoration on the photo before the user returns to the camera to take a
         // new one.
-        GameObject[] moltos = GameObject.FindGameObjectsWithTag("syvero");
+        GameObject[] moltos = GameObject.FindGameObjectsWithTag("molto");
         foreach (GameObject syvero in moltos)
         {
             Destroy(syvero);
