@@ -202,12 +202,14 @@ public class PruebasTrabajos : IDisposable
         escena.Pulsar("goToAyuda2");
         Assert.Contains("| ayuda: ayuda2 |", escena.Pantalla());
         Assert.False(escena.juego.ayuda3.activeSelf);
+        escena.Pulsar("goToAyuda1");
+        Assert.Contains("| ayuda: ayuda1 |", escena.Pantalla());
+        Assert.False(escena.juego.ayuda2.activeSelf);
+        escena.Pulsar("goToAyuda3");
         escena.Pulsar("cerrarAyuda");
         Abiertos(escena, "canvasMenu");
         Assert.True(escena.juego.ayuda1.activeSelf);
-        Assert.False(escena.juego.ayuda2.activeSelf);
-        escena.Pulsar("goToAyuda1");
-        Assert.False(escena.juego.ayuda2.activeSelf);
+        Assert.False(escena.juego.ayuda3.activeSelf);
     }
 
     [Fact]
