@@ -123,6 +123,7 @@ public class GameController : MonoBehaviour
                 // The flag is set once the request finishes, whether or not the server accepted
                 // it.
                 yield return coneccion;
+                coneccion.Dispose();
                 PlayerPrefs.SetInt("Registro", 1);
                 canvasRegistro.SetActive(false);
                 canvasMenu.SetActive(true);
@@ -150,7 +151,7 @@ public class GameController : MonoBehaviour
     public static bool ComprobarEmail(string emailcomprobar)
     {
         string email = emailcomprobar;
-        Regex rx = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+        Regex rx = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
         Match matches = rx.Match(email);
         return matches.Success;
     }
@@ -207,7 +208,8 @@ public class GameController : MonoBehaviour
         // The capture waits until the end of the frame, so the image is taken without the camera
         // canvas.
         yield return new WaitForEndOfFrame();
-        foto = new Texture2D(Screen.width, Screen.height);
+        // The previous capture is released before the new one takes its place.
+        Destroy(foto);
         foto = ScreenCapture.CaptureScreenshotAsTexture(1);
         foto.Apply();   
         canvasEdicion.SetActive(true);

@@ -252,7 +252,7 @@ namespace UnityEngine
         }
     }
 
-    public class Texture
+    public class Texture : Object
     {
         public int width;
         public int height;
@@ -345,7 +345,7 @@ namespace UnityEngine
     }
 
     /// <summary>A real HTTP GET (HttpClient honours http_proxy); a failure is kept in error, never thrown.</summary>
-    public class WWW
+    public class WWW : IDisposable
     {
         readonly Task request;
         public string text { get; private set; }
@@ -357,6 +357,11 @@ namespace UnityEngine
         }
 
         public bool isDone { get { return request.IsCompleted; } }
+
+        /// <summary>The connection is closed when the GET ends, so nothing is left to release.</summary>
+        public void Dispose()
+        {
+        }
 
         async Task Get(string url)
         {

@@ -7,10 +7,10 @@ public class PruebasEmail
     {
         Assert.True(GameController.ComprobarEmail("ana@example.com"));
         Assert.True(GameController.ComprobarEmail("ana.ruiz-2@correo-web.co.uk"));
+        Assert.True(GameController.ComprobarEmail("ana@example.info"));
         Assert.False(GameController.ComprobarEmail(""));
         Assert.False(GameController.ComprobarEmail("ana.example.com"));
         Assert.False(GameController.ComprobarEmail("ana@example"));
-        Assert.False(GameController.ComprobarEmail("ana@example.info"));
         Assert.False(GameController.ComprobarEmail("ana @example.com"));
     }
 }

@@ -239,6 +239,11 @@ public class PruebasTrabajos : IDisposable
         Assert.Equal(Screen.width, escena.juego.fondo.texture.width);
         Assert.Equal(Screen.height, escena.juego.fondo.texture.height);
         Abiertos(escena, "canvasFotoFondo", "canvasEdicion", "canvasNombre");
+        Texture primera = escena.juego.fondo.texture;
+        escena.Pulsar("volverACamara");
+        escena.Pulsar("sacarFoto");
+        Assert.True(primera.destroyed);
+        Assert.False(escena.juego.fondo.texture.destroyed);
     }
 
     [Fact]
