@@ -48,15 +48,15 @@ public class generar : MonoBehaviour
         // rotation stays world-aligned (identity), so a rotated padre does not rotate the new
         // piece. A null padre throws when .transform is read, before anything is created. An
         // unassigned prefab makes Instantiate throw, and ultimo then keeps its previous value.
-        GameObject ODJA = Instantiate(prefab_a, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_a, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
         // Overwrites the world position from the line above with the same numbers taken as local.
         // For example, with padre at world z = 100, the piece ends at z = 100 - 800 = -700 in
         // padre's frame rather than at world z = -800. Remove this line and placement stops
         // following padre.
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
         // Recorded last, so eliminarultimo only ever sees a piece whose creation completed.
-        ultimo=ODJA;
+        ultimo=objeto;
     }
     /// <summary>
     /// Same steps as crearletra_a with a different prefab field. Only the field differs between the
@@ -64,305 +64,305 @@ public class generar : MonoBehaviour
     /// </summary>
     public void crearletra_a_amarilla()
     {
-        GameObject ODJA = Instantiate(prefab_a_amarilla , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_a_amarilla , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearletra_a_magenta()
     {
-        GameObject ODJA = Instantiate(prefab_a_magenta, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_a_magenta, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
      public void crearletra_a_verde()
     {
-        GameObject ODJA = Instantiate(prefab_a_verde, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_a_verde, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearletra_b()
     {
-        GameObject ODJA = Instantiate(prefab_b, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_b, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearletra_c()
     {
-        GameObject ODJA = Instantiate(prefab_c, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_c, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearletra_d()
     {
-        GameObject ODJA = Instantiate(prefab_d, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_d, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearletra_e()
     {
-        GameObject ODJA = Instantiate(prefab_e, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_e, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearletra_e_amarilla()
     {
-        GameObject ODJA = Instantiate(prefab_e_amarilla, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_e_amarilla, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
         // Local placement is applied before the piece is recorded, as in every other create
         // method.
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
         
-        ultimo=ODJA;
+        ultimo=objeto;
     }
     public void crearletra_e_azul()
     {
-        GameObject ODJA = Instantiate(prefab_e_azul, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_e_azul, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearletra_e_verde()
     {
-        GameObject ODJA = Instantiate(prefab_e_verde, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_e_verde, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearletra_f()
     {
-        GameObject ODJA = Instantiate(prefab_f , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_f , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearletra_g()
     {
-        GameObject ODJA = Instantiate(prefab_g, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_g, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearletra_h()
     {
-        GameObject ODJA = Instantiate(prefab_h , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_h , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearletra_i()
     {
-        GameObject ODJA = Instantiate(prefab_i , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_i , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
         /// <summary>
         /// Colour variant of i. It follows the same rules as crearletra_a.
         /// </summary>
         public void crearletra_i_azul()
     {
-        GameObject ODJA = Instantiate(prefab_i_azul , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_i_azul , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
         public void crearletra_i_magenta()
     {
-        GameObject ODJA = Instantiate(prefab_i_magenta , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_i_magenta , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
         public void crearletra_i_verde()
     {
-        GameObject ODJA = Instantiate(prefab_i_verde , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_i_verde , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearletra_j()
     {
-        GameObject ODJA = Instantiate(prefab_j , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_j , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearletra_k()
     {
-        GameObject ODJA = Instantiate(prefab_k , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_k , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearletra_l()
     {
-        GameObject ODJA = Instantiate(prefab_l , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_l , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearletra_m()
     {
-        GameObject ODJA = Instantiate(prefab_m , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_m , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearletra_n()
     {
-        GameObject ODJA = Instantiate(prefab_n , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_n , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     /// <summary>
     /// Separate letter with its own prefab field. It is not derived from crearletra_n.
     /// </summary>
     public void crearletra_ene()
     {
-        GameObject ODJA = Instantiate(prefab_ene , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_ene , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearletra_o()
     {
-        GameObject ODJA = Instantiate(prefab_o, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_o, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
      /// <summary>
      /// Colour variants of o share the placement rules above. Only the prefab field changes.
      /// </summary>
      public void crearletra_o_azul()
     {
-        GameObject ODJA = Instantiate(prefab_o_azul, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_o_azul, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
        public void crearletra_o_magenta()
     {
-        GameObject ODJA = Instantiate(prefab_o_magenta, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_o_magenta, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
        public void crearletra_o_verde()
     {
-        GameObject ODJA = Instantiate(prefab_o_verde, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_o_verde, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearletra_p()
     {
-        GameObject ODJA = Instantiate(prefab_p , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_p , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearletra_q()
     {
-        GameObject ODJA = Instantiate(prefab_q , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_q , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearletra_r()
     {
-        GameObject ODJA = Instantiate(prefab_r, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_r, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearletra_s()
     {
-        GameObject ODJA = Instantiate(prefab_s, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_s, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearletra_t()
     {
-        GameObject ODJA = Instantiate(prefab_t , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_t , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearletra_u()
     {
-        GameObject ODJA = Instantiate(prefab_u, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_u, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearletra_u_amarilla()
     {
-        GameObject ODJA = Instantiate(prefab_u_amarilla, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_u_amarilla, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
         /// <summary>
         /// Colour variant of u. It follows the same placement and ultimo rules.
         /// </summary>
         public void crearletra_u_roja()
     {
-        GameObject ODJA = Instantiate(prefab_u_roja , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_u_roja , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
         public void crearletra_u_violeta()
     {
-        GameObject ODJA = Instantiate(prefab_u_violeta , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_u_violeta , new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearletra_v()
     {
-        GameObject ODJA = Instantiate(prefab_v, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_v, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearletra_w()
     {
-        GameObject ODJA = Instantiate(prefab_w, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_w, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearletra_x()
     {
-        GameObject ODJA = Instantiate(prefab_x, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_x, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearletra_y()
     {
-        GameObject ODJA = Instantiate(prefab_y, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_y, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearletra_z()
     {
-        GameObject ODJA = Instantiate(prefab_z, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_z, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
 
     //gusy1
@@ -370,189 +370,189 @@ public class generar : MonoBehaviour
         public void creargusy1()
     {
         // Same world-then-local placement as the letters. Unassigned fields throw here.
-        GameObject ODJA = Instantiate(prefab_gusy1, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_gusy1, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
             public void creargusy2()
     {
-        GameObject ODJA = Instantiate(prefab_gusy2, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_gusy2, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
             public void creargusy3()
     {
-        GameObject ODJA = Instantiate(prefab_gusy3, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_gusy3, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
         public void creargusy4()
     {
-        GameObject ODJA = Instantiate(prefab_gusy4, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_gusy4, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
             public void creargusy5()
     {
-        GameObject ODJA = Instantiate(prefab_gusy5, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_gusy5, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
             public void creargusy6()
     {
-        GameObject ODJA = Instantiate(prefab_gusy6, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_gusy6, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
             public void creargusy7()
     {
-        GameObject ODJA = Instantiate(prefab_gusy7, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_gusy7, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
         public void creargusy8()
     {
-        GameObject ODJA = Instantiate(prefab_gusy8, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_gusy8, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
             public void creargusy9()
     {
-        GameObject ODJA = Instantiate(prefab_gusy9, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_gusy9, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
             public void creargusy10()
     {
-        GameObject ODJA = Instantiate(prefab_gusy10, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_gusy10, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     
         public void creargusy11()
     {
-        GameObject ODJA = Instantiate(prefab_gusy11, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_gusy11, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
             public void creargusy12()
     {
-        GameObject ODJA = Instantiate(prefab_gusy12, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_gusy12, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
             public void creargusy13()
     {
-        GameObject ODJA = Instantiate(prefab_gusy13, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_gusy13, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
         public void creargusy14()
     {
-        GameObject ODJA = Instantiate(prefab_gusy14, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_gusy14, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
             public void creargusy15()
     {
-        GameObject ODJA = Instantiate(prefab_gusy15, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_gusy15, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
             public void creargusy16()
     {
-        GameObject ODJA = Instantiate(prefab_gusy16, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_gusy16, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
             public void creargusy17()
     {
-        GameObject ODJA = Instantiate(prefab_gusy17, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_gusy17, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
         public void creargusy18()
     {
-        GameObject ODJA = Instantiate(prefab_gusy18, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_gusy18, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
             public void creargusy19()
     {
-        GameObject ODJA = Instantiate(prefab_gusy19, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_gusy19, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
         public void creargusy20()
     {
-        GameObject ODJA = Instantiate(prefab_gusy20, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_gusy20, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
             public void creargusy21()
     {
-        GameObject ODJA = Instantiate(prefab_gusy21, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_gusy21, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
             public void creargusy22()
     {
-        GameObject ODJA = Instantiate(prefab_gusy22, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_gusy22, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
             public void creargusy23()
     {
-        GameObject ODJA = Instantiate(prefab_gusy23, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_gusy23, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
         public void creargusy24()
     {
-        GameObject ODJA = Instantiate(prefab_gusy24, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_gusy24, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
             public void creargusy25()
     {
-        GameObject ODJA = Instantiate(prefab_gusy25, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_gusy25, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
 
     //banderas
 
             public void crearbandera()
     {
-        GameObject ODJA = Instantiate(prefab_bandera, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_bandera, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
 
     /// <summary>
@@ -561,31 +561,31 @@ public class generar : MonoBehaviour
     /// </summary>
     public void crearglobos()
     {
-        GameObject ODJA = Instantiate(prefabglobos, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefabglobos, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void creargorro1()
     {
-        GameObject ODJA = Instantiate(prefab_gorro1, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_gorro1, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void creargorro2()
     {
-        GameObject ODJA = Instantiate(prefab_gorro2, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_gorro2, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void creartarta()
     {
-        GameObject ODJA = Instantiate(prefab_tarta, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_tarta, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     /// <summary>
     /// The elemento methods are not in numeric order and the numbers skip values. Each one is tied
@@ -593,24 +593,24 @@ public class generar : MonoBehaviour
     /// </summary>
     public void crearelemento11()
     {
-        GameObject ODJA = Instantiate(prefab_elemento11, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_elemento11, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearelemento12()
     {
-        GameObject ODJA = Instantiate(prefab_elemento12, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_elemento12, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearelemento13()
     {
-        GameObject ODJA = Instantiate(prefab_elemento13, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_elemento13, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     /// <summary>
     /// Navidad numbers skip 3, 4 and 7 because only these fields exist. There are no methods for
@@ -618,139 +618,139 @@ public class generar : MonoBehaviour
     /// </summary>
     public void crearnavidad1()
     {
-        GameObject ODJA = Instantiate(prefab_navidad1, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_navidad1, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearnavidad2()
     {
-        GameObject ODJA = Instantiate(prefab_navidad2, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_navidad2, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearnavidad5()
     {
-        GameObject ODJA = Instantiate(prefab_navidad5, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_navidad5, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearnavidad6()
     {
-        GameObject ODJA = Instantiate(prefab_navidad6, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_navidad6, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearnavidad8()
     {
-        GameObject ODJA = Instantiate(prefab_navidad8, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_navidad8, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearnavidad9()
     {
-        GameObject ODJA = Instantiate(prefab_navidad9, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_navidad9, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearnavidad10()
     {
-        GameObject ODJA = Instantiate(prefab_navidad10, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_navidad10, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearnavidad11()
     {
-        GameObject ODJA = Instantiate(prefab_navidad11, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_navidad11, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearnavidad12()
     {
-        GameObject ODJA = Instantiate(prefab_navidad12, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_navidad12, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearnavidad13()
     {
-        GameObject ODJA = Instantiate(prefab_navidad13, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_navidad13, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     /// <summary>
     /// The baby-themed methods use fields without an underscore after prefab, unlike the letters.
     /// </summary>
     public void crearbiberon()
     {
-        GameObject ODJA = Instantiate(prefabbiberon, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefabbiberon, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearchupete()
     {
-        GameObject ODJA = Instantiate(prefabchupete, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefabchupete, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearcorazon()
     {
-        GameObject ODJA = Instantiate(prefabcorazon, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefabcorazon, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearcorona()
     {
-        GameObject ODJA = Instantiate(prefabcorona, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefabcorona, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearcorona2()
     {
-        GameObject ODJA = Instantiate(prefabcorona2, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefabcorona2, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearflor()
     {
-        GameObject ODJA = Instantiate(prefabflor, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefabflor, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearestrella()
     {
-        GameObject ODJA = Instantiate(prefabestrella, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefabestrella, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearoso()
     {
-        GameObject ODJA = Instantiate(prefaboso, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefaboso, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearsonajero()
     {
-        GameObject ODJA = Instantiate(prefabsonajero, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefabsonajero, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     /// <summary>
     /// Same pattern as the other elemento methods. The number in the name matches the field, not a
@@ -758,66 +758,66 @@ public class generar : MonoBehaviour
     /// </summary>
     public void crearelemento8()
     {
-        GameObject ODJA = Instantiate(prefab_elemento8, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_elemento8, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearelemento9()
     {
-        GameObject ODJA = Instantiate(prefab_elemento9, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_elemento9, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearelemento10()
     {
-        GameObject ODJA = Instantiate(prefab_elemento10, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_elemento10, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearelemento18()
     {
-        GameObject ODJA = Instantiate(prefab_elemento18, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_elemento18, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearelemento19()
     {
-        GameObject ODJA = Instantiate(prefab_elemento19, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_elemento19, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearelemento14()
     {
-        GameObject ODJA = Instantiate(prefab_elemento14, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_elemento14, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearelemento7()
     {
-        GameObject ODJA = Instantiate(prefab_elemento7, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_elemento7, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearelemento5()
     {
-        GameObject ODJA = Instantiate(prefab_elemento5, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_elemento5, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
     public void crearelemento6()
     {
-        GameObject ODJA = Instantiate(prefab_elemento6, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
+        GameObject objeto = Instantiate(prefab_elemento6, new Vector3(0, 0, distancia), Quaternion.Euler(0, 0, 0),
         padre.transform);
-        ODJA.transform.localPosition = new Vector3(0, 0, distancia);
-        ultimo=ODJA;
+        objeto.transform.localPosition = new Vector3(0, 0, distancia);
+        ultimo=objeto;
     }
 
     
