@@ -23,8 +23,8 @@ public class generar : MonoBehaviour
     public GameObject padre, ultimo;
 
     /// <summary>
-    /// Offset along the parent's local Z axis, not a world coordinate, because line 38 and its
-    /// copies reset localPosition after spawning. Every piece gets the same offset, so pieces
+    /// Offset along the parent's local Z axis, not a world coordinate, because every create method
+    /// resets localPosition after spawning. Every piece gets the same offset, so pieces
     /// placed in sequence sit at exactly the same spot until something else moves them.
     /// </summary>
     float distancia = -800;
