@@ -235,9 +235,9 @@ public class GameController : MonoBehaviour
         // still includes them.
         yield return new WaitForEndOfFrame();
         GameObject[] moltos = GameObject.FindGameObjectsWithTag("molto");
-        foreach (GameObject syvero in moltos)
+        foreach (GameObject molto in moltos)
         {
-            Destroy(syvero);
+            Destroy(molto);
         }
         canvasNombre.SetActive(false);
         canvasFotoFondo.SetActive(false);
@@ -249,9 +249,9 @@ public class GameController : MonoBehaviour
         // Removes every decoration on the photo before the user returns to the camera to take a
         // new one.
         GameObject[] moltos = GameObject.FindGameObjectsWithTag("molto");
-        foreach (GameObject syvero in moltos)
+        foreach (GameObject molto in moltos)
         {
-            Destroy(syvero);
+            Destroy(molto);
         }
         canvasEdicion.SetActive(false);
         canvasNombre.SetActive(false);
