@@ -150,9 +150,8 @@ public class GameController : MonoBehaviour
 
     public static bool ComprobarEmail(string emailcomprobar)
     {
-        string email = emailcomprobar;
         Regex rx = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
-        Match matches = rx.Match(email);
+        Match matches = rx.Match(emailcomprobar);
         return matches.Success;
     }
 
